@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LumiSoft.Net.DNS.Client;
 using test_tool_ztp.Common;
 
 namespace test_tool_ztp
