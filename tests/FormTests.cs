@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 using static test_tool_ztp.Tests.FormDriver;
 
@@ -51,7 +52,7 @@ namespace test_tool_ztp.Tests
         {
             using (Form1 form = FormDriver.Show())
             {
-                Field<System.Windows.Forms.Label>(form, "lblResultDgw").Text = Properties.Resources.TEST_RESULT_NG;
+                Field<Label>(form, "lblResultDgw").Text = Properties.Resources.TEST_RESULT_NG;
                 if (Directory.Exists(LogDir))
                 {
                     Directory.Delete(LogDir, true);
@@ -74,8 +75,8 @@ namespace test_tool_ztp.Tests
                     Assert.Equal(2, Click(form, "btnExec", "Yes", "OK")));
 
                 Assert.Equal(Properties.Resources.TEST_ABNORMAL_END, Text(form, "lblGuide"));
-                Assert.True(Field<System.Windows.Forms.Button>(form, "btnExec").Enabled);
-                Assert.True(Field<System.Windows.Forms.Button>(form, "btnClose").Enabled);
+                Assert.True(Field<Button>(form, "btnExec").Enabled);
+                Assert.True(Field<Button>(form, "btnClose").Enabled);
             }
         }
 

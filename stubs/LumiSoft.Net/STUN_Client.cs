@@ -69,7 +69,7 @@ namespace LumiSoft.Net.STUN.Client
             new Random().NextBytes(transactionId);
             byte[] request = new byte[20];
             request[1] = 0x01;
-            Array.Copy(ToBytes(MAGIC_COOKIE), 0, request, 4, 4);
+            Array.Copy(toBytes(MAGIC_COOKIE), 0, request, 4, 4);
             Array.Copy(transactionId, 0, request, 8, 12);
 
             byte[] buffer = new byte[2048];
@@ -111,7 +111,7 @@ namespace LumiSoft.Net.STUN.Client
             {
                 return null;
             }
-            byte[] cookie = ToBytes(MAGIC_COOKIE);
+            byte[] cookie = toBytes(MAGIC_COOKIE);
             int end = Math.Min(length, 20 + ((data[2] << 8) | data[3]));
             IPEndPoint mapped = null;
             for (int offset = 20; offset + 4 <= end; offset += 4 + ((((data[offset + 2] << 8) | data[offset + 3]) + 3) & ~3))
@@ -155,7 +155,7 @@ namespace LumiSoft.Net.STUN.Client
             }
         }
 
-        private static byte[] ToBytes(uint value)
+        private static byte[] toBytes(uint value)
         {
             return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
         }
