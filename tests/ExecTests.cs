@@ -72,8 +72,9 @@ namespace test_tool_ztp.Tests
             object[] https = Call(form, "testHttpsZtpServer", logFile, 0, 0, 0, 10000, dns[4]);
             Assert.Equal(Properties.Resources.TEST_RESULT_NG, Text(form, "lblResultHttpsZtp"));
             Assert.Equal(1, https[2]);
-            Assert.Contains("実行コマンド：未実行", ReadLog(logFile));
-            Assert.Contains(Properties.Resources.ZTP_SKIP, ReadLog(logFile));
+            string log = ReadLog(logFile);
+            Assert.Contains("実行コマンド：未実行", log);
+            Assert.Contains(Properties.Resources.ZTP_SKIP, log);
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace LumiSoft.Net.STUN.Client
     /// </summary>
     public class STUN_Client
     {
-        private const uint MAGIC_COOKIE = 0x2112A442;
+        private static readonly byte[] MAGIC_COOKIE = { 0x21, 0x12, 0xA4, 0x42 };
         // 再送ごとの応答待ち時間（ミリ秒）。合計3.5秒応答がなければUdpBlocked。
         private static readonly int[] WAIT_TIMES = { 500, 1000, 2000 };
 
@@ -69,7 +69,7 @@ namespace LumiSoft.Net.STUN.Client
             new Random().NextBytes(transactionId);
             byte[] request = new byte[20];
             request[1] = 0x01;
-            Array.Copy(toBytes(MAGIC_COOKIE), 0, request, 4, 4);
+            Array.Copy(MAGIC_COOKIE, 0, request, 4, 4);
             Array.Copy(transactionId, 0, request, 8, 12);
 
             byte[] buffer = new byte[2048];
@@ -111,7 +111,6 @@ namespace LumiSoft.Net.STUN.Client
             {
                 return null;
             }
-            byte[] cookie = toBytes(MAGIC_COOKIE);
             int end = Math.Min(length, 20 + ((data[2] << 8) | data[3]));
             IPEndPoint mapped = null;
             for (int offset = 20; offset + 4 <= end; offset += 4 + ((((data[offset + 2] << 8) | data[offset + 3]) + 3) & ~3))
@@ -129,7 +128,7 @@ namespace LumiSoft.Net.STUN.Client
                 byte[] mappedAddress = new byte[4];
                 for (int i = 0; i < 4; i++)
                 {
-                    mappedAddress[i] = (byte)(data[value + 4 + i] ^ (xor ? cookie[i] : 0));
+                    mappedAddress[i] = (byte)(data[value + 4 + i] ^ (xor ? MAGIC_COOKIE[i] : 0));
                 }
                 mapped = new IPEndPoint(new IPAddress(mappedAddress), mappedPort);
                 if (xor)
@@ -153,11 +152,6 @@ namespace LumiSoft.Net.STUN.Client
                 probe.Connect(server);
                 return new IPEndPoint(((IPEndPoint)probe.LocalEndPoint).Address, local.Port);
             }
-        }
-
-        private static byte[] toBytes(uint value)
-        {
-            return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
         }
     }
 }
