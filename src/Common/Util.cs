@@ -123,12 +123,13 @@ namespace test_tool_ztp.Common
                 {
                     System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping();
                     PingReply reply = pingSender.Send(address);
+                    pingSender.Dispose();
                     if (reply.Status == IPStatus.Success)
                     {
-                        // reply.Options can be null on some successful replies, which would throw
-                        // here rather than log.
+                        // reply.Options can be null on some successful replies; the TTL is then left
+                        // empty.
                         Util.logFileOutput(logFilePath, testName, Properties.Resources.TEST_RESULT_OK, "ping " + address, reply.Status.ToString()
-                            + " 時間（ミリ秒）：" + reply.RoundtripTime.ToString() + " TTL：" + reply.Options.Ttl.ToString());
+                            + " 時間（ミリ秒）：" + reply.RoundtripTime.ToString() + " TTL：" + (reply.Options == null ? "" : reply.Options.Ttl.ToString()));
                     }
                     else
                     {
@@ -170,11 +171,12 @@ namespace test_tool_ztp.Common
                     // sendSize.
                     byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(new string('A',sendSize));
                     PingReply reply = pingSender.Send(address, timeout, buffer, options);
+                    pingSender.Dispose();
                     if (reply.Status == IPStatus.Success)
                     {
                         Util.logFileOutput(logFilePath, testName, Properties.Resources.TEST_RESULT_OK,
                             "ping " + address + " -l " + sendSize + " -w " + timeout + " -f", reply.Status.ToString()
-                            + " 時間（ミリ秒）：" + reply.RoundtripTime.ToString() + " TTL：" + reply.Options.Ttl.ToString());
+                            + " 時間（ミリ秒）：" + reply.RoundtripTime.ToString() + " TTL：" + (reply.Options == null ? "" : reply.Options.Ttl.ToString()));
                     }
                     else
                     {
@@ -227,8 +229,8 @@ namespace test_tool_ztp.Common
             }
             catch (System.Net.Sockets.SocketException ex)
             {
-                // HostNotFound is logged as NG. Any other socket error is thrown here, caught by
-                // the bare catch just below and returned as NG without a log entry.
+                // HostNotFound is logged as NG, and any other socket error as NG with its error
+                // code. When the log cannot be written, the bare catch just below returns NG.
                 try
                 {
                     //HostNotFound
@@ -240,7 +242,9 @@ namespace test_tool_ztp.Common
                     }
                     else
                     {
-                        throw ex;
+                        Util.logFileOutput(logFilePath, testName, Properties.Resources.TEST_RESULT_NG,
+                            "Dns.GetHostAddresses " + hostname, ex.SocketErrorCode.ToString());
+                        return testResult.Ng;
                     }
                 }
                 catch
@@ -264,10 +268,10 @@ namespace test_tool_ztp.Common
         /// <returns>テスト判定</returns>
         public static testResult stunExec(String logFilePath, String testName, StunServer srv1, StunServer srv2)
         {
+            System.Net.Sockets.Socket socket = null;
             try
             {
                 // ソケット作成
-                System.Net.Sockets.Socket socket;
                 socket = new System.Net.Sockets.Socket(
                     System.Net.Sockets.AddressFamily.InterNetwork,
                     System.Net.Sockets.SocketType.Dgram,
@@ -305,6 +309,13 @@ namespace test_tool_ztp.Common
             {
                 throw ex;
             }
+            finally
+            {
+                if (socket != null)
+                {
+                    socket.Close();
+                }
+            }
         }
 
         /// <summary>
@@ -317,10 +328,11 @@ namespace test_tool_ztp.Common
         /// <returns>テスト結果</returns>
         public static testResult curlExec(String logFilePath, String testName, String url, int requestWaitTime)
         {
+            Process ps = null;
             try
             {
                 //curlを実行する。
-                Process ps = new Process();
+                ps = new Process();
                 ps.StartInfo.FileName = "curl";
                 // Backslashes and quotes are percent-encoded so the URL stays one quoted argument
                 // on the command line. The log line below shows the raw url, not this quoted form.
@@ -333,6 +345,8 @@ namespace test_tool_ztp.Common
 
                 //アプリケーションを実行します。
                 ps.Start();
+                // 標準出力は待機中に読み取る（パイプが一杯になると curl が終了できないため）
+                System.Threading.Tasks.Task<String> output = ps.StandardOutput.ReadToEndAsync();
 
                 // （指定した時間）
                 if (!ps.WaitForExit(requestWaitTime))
@@ -345,13 +359,10 @@ namespace test_tool_ztp.Common
                 }
 
                 //curlの結果を取る
-                String str = ps.StandardOutput.ReadToEnd();
+                String str = output.Result;
                 // This folds the doubled CR that some curl builds emit into a single LF so the log
                 // does not show blank lines.
                 str = str.Replace("\r\r\n", "\n");
-
-                ps.Close();
-                ps.Dispose();
 
                 //IndexOf("文字列"のデータがある場合は0を返す。)
                 if (str.IndexOf(Const.CURL_RESULT_OK).Equals(0))
@@ -387,6 +398,14 @@ namespace test_tool_ztp.Common
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (ps != null)
+                {
+                    ps.Close();
+                    ps.Dispose();
+                }
             }
         }
     }
