@@ -25,10 +25,9 @@ namespace test_tool_ztp.Tests
         [Fact]
         public void Exec_AllThirteenChecksOkAndLogWritten()
         {
-            string logDir = AppDomain.CurrentDomain.BaseDirectory + "log/";
-            if (Directory.Exists(logDir))
+            if (Directory.Exists(LogDir))
             {
-                Directory.Delete(logDir, true);
+                Directory.Delete(LogDir, true);
             }
 
             Assert.Equal(1, Click(form, "btnExec", "Yes"));
@@ -39,7 +38,7 @@ namespace test_tool_ztp.Tests
             }
             Assert.Equal(Properties.Resources.TEST_NORMAL_END, Text(form, "lblGuide"));
 
-            string log = ReadLog(Directory.GetFiles(logDir, "*.log").Single());
+            string log = ReadLog(Directory.GetFiles(LogDir, "*.log").Single());
             Assert.StartsWith("開始日時：", log);
             Assert.Contains("Version：1.0.0", log);
             Assert.Contains("ipconfig /all：\n" + Run("ipconfig", "/all"), log);

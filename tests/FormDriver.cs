@@ -24,6 +24,11 @@ namespace test_tool_ztp.Tests
             "lblResultHttpOrchestrator", "lblResultHttpsZtp", "lblResultHttpsIso",
         };
 
+        /// <summary>
+        /// The folder that 実行 writes its log to, beside the exe.
+        /// </summary>
+        internal static readonly string LogDir = AppDomain.CurrentDomain.BaseDirectory + "log/";
+
         internal static Form1 Show()
         {
             Form1 form = new Form1();

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -11,8 +10,6 @@ namespace test_tool_ztp.Tests
     /// </summary>
     public class FormTests
     {
-        private static readonly string LogDir = AppDomain.CurrentDomain.BaseDirectory + "log/";
-
         [Fact]
         public void Start_TitlesComeFromResourcesAndResultsAreEmpty()
         {
