@@ -14,9 +14,8 @@ namespace test_tool_ztp.Common
     {
         #region NTP問い合わせエラーメッセージ
         /// <summary>
-        /// These are the names of Winsock error codes, kept as plain text so a failure can be
-        /// logged under a readable name. Each value equals its own suffix, so a rename here changes
-        /// the text in the log.
+        /// The timeout and Winsock error names that testNtpTimeSync looks for in the w32tm output.
+        /// Any one of them found there makes the NTP sync test NG.
         /// </summary>
         public const String NTP_TIME_SYNC_RESULT_ERROR_TIMEOUT = "ERROR_TIMEOUT";
         public const string NTP_TIME_SYNC_RESULT_WSAEINTR = "WSAEINTR";
