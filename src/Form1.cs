@@ -485,11 +485,11 @@ namespace test_tool_ztp
                                      + Properties.Resources.TEST_START_STRING;
                 this.lblGuide.Refresh();
 
-                string gws = ConfigurationManager.AppSettings["InternetAddress"];
+                string internetAddress = ConfigurationManager.AppSettings["InternetAddress"];
 
                 // The target address comes from the InternetAddress setting. A missing setting
                 // reaches the ping helper as null, and any exception it raises ends as 判定不能.
-                if (Util.pingExecSimple(logFilePath, Properties.Resources.TEST_NAME_02_INTERNET_CONNECT, gws, 4) ==
+                if (Util.pingExecSimple(logFilePath, Properties.Resources.TEST_NAME_02_INTERNET_CONNECT, internetAddress, 4) ==
                     testResult.Ok)
                 {
                     this.lblResultIns.ForeColor = Color.Black;
@@ -689,9 +689,9 @@ namespace test_tool_ztp
                                      + Properties.Resources.TEST_START_STRING;
                 this.lblGuide.Refresh();
 
-                string ntpServerList = ConfigurationManager.AppSettings["DnsNtpServer1"];
+                string ntpServerName = ConfigurationManager.AppSettings["DnsNtpServer1"];
 
-                if (Util.dnsExec(logFilePath, Properties.Resources.TEST_NAME_06_DNS_NTP, ntpServerList) ==
+                if (Util.dnsExec(logFilePath, Properties.Resources.TEST_NAME_06_DNS_NTP, ntpServerName) ==
                     testResult.Ok)
                 {
                     this.lblResultDnsNtp.ForeColor = Color.Black;
@@ -699,7 +699,7 @@ namespace test_tool_ztp
                     okCount++;
                     // Only the success branch stores the name. On NG or 判定不能, ntpServer keeps its
                     // empty start value, and the sync test skips because the flag is false.
-                    ntpServer = ntpServerList;
+                    ntpServer = ntpServerName;
                     ntpServDnsRetFlg = true;
                 }
                 else
@@ -743,8 +743,8 @@ namespace test_tool_ztp
                                      + Properties.Resources.TEST_START_STRING;
                 this.lblGuide.Refresh();
 
-                string isoServerList = ConfigurationManager.AppSettings["DnsIsoServer"];
-                if (Util.dnsExec(logFilePath, Properties.Resources.TEST_NAME_07_DNS_ISO, isoServerList) ==
+                string isoServer = ConfigurationManager.AppSettings["DnsIsoServer"];
+                if (Util.dnsExec(logFilePath, Properties.Resources.TEST_NAME_07_DNS_ISO, isoServer) ==
                     testResult.Ok)
                 {
                     this.lblResultDnsIso.ForeColor = Color.Black;

@@ -285,13 +285,13 @@ namespace test_tool_ztp.Common
                 LumiSoft.Net.STUN.Client.STUN_Result ret2 = LumiSoft.Net.STUN.Client.STUN_Client.Query(srv2.Address, srv2.Port, socket);
 
                 string hanteiResult = Properties.Resources.TEST_RESULT_NG;
-                testResult testRestult = testResult.Ng;
+                testResult result = testResult.Ng;
                 // 結果設定
                 //取得できた場合はOK
                 if (ret.NetType != LumiSoft.Net.STUN.Client.STUN_NetType.UdpBlocked && ret2.NetType != LumiSoft.Net.STUN.Client.STUN_NetType.UdpBlocked
                     && ret.PublicEndPoint != null && ret2.PublicEndPoint != null && ret.PublicEndPoint.Equals(ret2.PublicEndPoint))
                 {
-                    testRestult = testResult.Ok;
+                    result = testResult.Ok;
                     hanteiResult = Properties.Resources.TEST_RESULT_OK;
                 }
 
@@ -303,7 +303,7 @@ namespace test_tool_ztp.Common
                 //判定OKでも判定NGでも出力
                 Util.logFileOutput(logFilePath, testName, hanteiResult, "STUN " + srv2.Address + " " + srv2.Port, ret2.NetType.ToString()
                     + " LocalEndPoint：" + socket.LocalEndPoint.ToString() + " PublicEndPoint：" + (ret2.PublicEndPoint == null ? "" : ret2.PublicEndPoint.ToString()));
-                return testRestult;
+                return result;
             }
             catch (Exception ex)
             {
