@@ -229,23 +229,13 @@ namespace test_tool_ztp.Common
             }
             catch (System.Net.Sockets.SocketException ex)
             {
-                // HostNotFound is logged as NG, and any other socket error as NG with its error
-                // code. When the log cannot be written, the bare catch just below returns NG.
+                // Any socket error, HostNotFound among them, is logged as NG with its error code.
+                // When the log cannot be written, the bare catch just below returns NG.
                 try
                 {
-                    //HostNotFound
-                    if (ex.SocketErrorCode == System.Net.Sockets.SocketError.HostNotFound)
-                    {
-                        Util.logFileOutput(logFilePath, testName, Properties.Resources.TEST_RESULT_NG,
-                            "Dns.GetHostAddresses " + hostname, "HostNotFound");
-                        return testResult.Ng;
-                    }
-                    else
-                    {
-                        Util.logFileOutput(logFilePath, testName, Properties.Resources.TEST_RESULT_NG,
-                            "Dns.GetHostAddresses " + hostname, ex.SocketErrorCode.ToString());
-                        return testResult.Ng;
-                    }
+                    Util.logFileOutput(logFilePath, testName, Properties.Resources.TEST_RESULT_NG,
+                        "Dns.GetHostAddresses " + hostname, ex.SocketErrorCode.ToString());
+                    return testResult.Ng;
                 }
                 catch
                 {
