@@ -113,11 +113,14 @@ namespace LumiSoft.Net.STUN.Client
             }
             int end = Math.Min(length, 20 + ((data[2] << 8) | data[3]));
             IPEndPoint mapped = null;
-            for (int offset = 20; offset + 4 <= end; offset += 4 + ((((data[offset + 2] << 8) | data[offset + 3]) + 3) & ~3))
+            int offset = 20;
+            while (offset + 4 <= end)
             {
                 int type = (data[offset] << 8) | data[offset + 1];
                 int valueLength = (data[offset + 2] << 8) | data[offset + 3];
                 int value = offset + 4;
+                // 次の属性へ（値は4バイト境界まで詰められている）
+                offset = value + ((valueLength + 3) & ~3);
                 // 値の形式：予約(1) ファミリー(1、IPv4は0x01) ポート(2) アドレス(4)
                 if (valueLength < 8 || value + 8 > end || data[value + 1] != 0x01 || (type != 0x0020 && type != 0x0001))
                 {
